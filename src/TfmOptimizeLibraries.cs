@@ -91,13 +91,13 @@ namespace MirLibraryManipulator
                                 lbImage.Invalidate();
                                 lbImage.Update();
                                 nQuant.WuQuantizer quantizer = new nQuant.WuQuantizer();
-                                // The new library gets the copy in bitmap, and the quantized
-                                // result is disposed without being stored.
+                                // The new library takes its own copy of the quantized image,
+                                // so both bitmaps can be disposed here.
                                 using (Bitmap bitmap = new Bitmap(_OldLibrary.Images[i].Image))
                                 {
                                     using (Image quantized = quantizer.QuantizeImage(bitmap))
                                     {
-                                        _NewLibrary.AddImage(bitmap, _OldLibrary.Images[i].X, _OldLibrary.Images[i].Y);
+                                        _NewLibrary.AddImage((Bitmap)quantized, _OldLibrary.Images[i].X, _OldLibrary.Images[i].Y);
                                     }
                                 }
                             }

@@ -1,5 +1,5 @@
-using LibraryEditor;
 using MirLibraryManipulator.Controls;
+using MirLibraryManipulator.Functions;
 using MirLibraryManipulator.Properties;
 using System;
 using System.Collections.Generic;
@@ -24,9 +24,9 @@ namespace MirLibraryManipulator
 
         private void llBrowseForClient_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // The dialog result is not checked, so a cancelled dialog leaves the last chosen
-            // folder in FileName.
-            FSD.ShowDialog();
+            // A cancelled dialog keeps the library loaded, with its unsaved moves.
+            if (FSD.ShowDialog() != DialogResult.OK)
+                return;
             tbClient.Text = FSD.FileName;
             try
             {

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace MirLibraryManipulator.Controls
+{
+    public class FixedListView : ListView
+    {
+    }
+}

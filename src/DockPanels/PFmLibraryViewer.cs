@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace MirLibraryManipulator.DockPanels
+{
+    public class PFmLibraryViewer : Form
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using MirLibraryManipulator.Functions;
+using System.Windows.Forms;
+
+namespace MirLibraryManipulator
+{
+    public class TfmCombine : Form
+    {
+        public TfmCombine()
+        {
+        }
+    }
+}
