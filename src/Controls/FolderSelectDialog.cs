@@ -10,7 +10,7 @@ namespace MirLibraryManipulator.Controls
         /// <summary>
         /// Only an OK replaces FileName, so a cancelled dialog leaves the last choice as it was.
         /// </summary>
-        public virtual DialogResult ShowDialog()
+        public DialogResult ShowDialog()
         {
             using (FolderBrowserDialog dialog = new FolderBrowserDialog { SelectedPath = FileName })
             {

@@ -2,8 +2,13 @@ using MirLibraryManipulator.Functions;
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+// Mono's Windows Forms is not safe to drive from several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace MirLibraryManipulator.Tests
 {
@@ -61,21 +66,29 @@ namespace MirLibraryManipulator.Tests
         {
             Call(owner, handler, null, EventArgs.Empty);
         }
-    }
 
-    /// <summary>
-    /// A folder dialog that answers OK with a folder, as a user choosing it would.
-    /// </summary>
-    class ChosenFolder : Controls.FolderSelectDialog
-    {
-        public ChosenFolder(string folder)
+        /// <summary>
+        /// Runs action, answering every dialog and message box it shows as a user would: choosing
+        /// folder in a folder dialog, if given, then pressing OK (or Open), or Cancel where ok is false.
+        /// </summary>
+        public static void Answer(Action action, bool ok = true, string folder = null)
         {
-            FileName = folder;
-        }
-
-        public override DialogResult ShowDialog()
-        {
-            return DialogResult.OK;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToArray())
+                    {
+                        FieldInfo owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (folder != null && owner != null && owner.GetValue(dialog) is FolderBrowserDialog)
+                            ((FolderBrowserDialog)owner.GetValue(dialog)).SelectedPath = folder;
+                        (ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
         }
     }
 }
