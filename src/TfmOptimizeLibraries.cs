@@ -28,6 +28,9 @@ namespace MirLibraryManipulator
             for (int l = 0; l < Files.Count; l++)
             {
                 _OldLibrary = new MLibraryV2(Files[l]);
+                // A library reads the file it is named after, so a previous run's output is
+                // deleted first rather than added to.
+                File.Delete(Files[l] + ".Optimized");
                 _NewLibrary = new MLibraryV2(Files[l] + ".Optimized");
                 // The new library is saved empty first, and saved again with its images at the end
                 // of the loop body.

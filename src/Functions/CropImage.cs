@@ -24,8 +24,8 @@ namespace MirLibraryManipulator.Functions
         }
 
         /// <summary>
-        /// Trims the border rows and columns whose every pixel is empty. An image that is empty
-        /// throws, as there is nothing left to keep.
+        /// Trims the border rows and columns whose every pixel is empty. An image with no pixel to
+        /// keep is left as it is.
         /// </summary>
         private static MirImage Crop(Bitmap image, Func<Color, bool> empty)
         {
@@ -41,6 +41,8 @@ namespace MirLibraryManipulator.Functions
                     bottom = Math.Max(bottom, y);
                 }
 
+            if (right < 0)
+                return new MirImage { Image = image };
             Rectangle kept = new Rectangle(left, top, right - left + 1, bottom - top + 1);
             return new MirImage { Image = image.Clone(kept, PixelFormat.Format32bppArgb), X = left, Y = top };
         }
