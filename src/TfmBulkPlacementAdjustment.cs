@@ -29,15 +29,8 @@ namespace MirLibraryManipulator
                 image.X = (short)(image.X + x);
                 image.Y = (short)(image.Y + y);
             }
-            try
-            {
-                _library.Save();
-                lbStatus.Text = string.Format("Moved {0} images by ({1}, {2}) and saved.", _library.Images.Count, x, y);
-            }
-            catch (Exception ex)
-            {
-                lbStatus.Text = ex.Message;
-            }
+            _library.Save();
+            lbStatus.Text = string.Format("Moved {0} images by ({1}, {2}) and saved.", _library.Images.Count, x, y);
         }
 
         private IContainer components = null;

@@ -87,7 +87,7 @@ namespace MirLibraryManipulator
             // Preview
             // 
             this.Preview.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.Preview.BackColor = Color.Black;
+            this.Preview.BackColor = Color.White;
             this.Preview.BorderStyle = BorderStyle.FixedSingle;
             this.Preview.Location = new Point(12, 12);
             this.Preview.Name = "Preview";

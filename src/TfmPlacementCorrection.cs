@@ -71,15 +71,8 @@ namespace MirLibraryManipulator
         {
             if (_library == null)
                 return;
-            try
-            {
-                _library.Save();
-                lbStatus.Text = "Saved.";
-            }
-            catch (Exception ex)
-            {
-                lbStatus.Text = ex.Message;
-            }
+            _library.Save();
+            lbStatus.Text = "Saved.";
         }
 
         private IContainer components = null;
