@@ -57,13 +57,13 @@ namespace MirLibraryManipulator
         }
 
         /// <summary>
-        /// Requires ModelLibrary to be set, and CurrentFrameIndex to be within
-        /// 0..MaximumFrameIndex.
+        /// Requires ModelLibrary to be set. An empty library has no frame 0, so the preview is
+        /// left empty.
         /// </summary>
         private void UpdateFrameIndex()
         {
             ModelLibraryImage = ModelLibrary.GetMImage(CurrentFrameIndex);
-            PreviewImage.Image = ModelLibraryImage.Image;
+            PreviewImage.Image = ModelLibraryImage == null ? null : ModelLibraryImage.Image;
             // Shows the zero-based current index over the last index, so a 120-image library reads
             // "0 / 119" on its first frame.
             lbFrame.Text = string.Format("{0} / {1}", CurrentFrameIndex, MaximumFrameIndex);
@@ -180,7 +180,11 @@ namespace MirLibraryManipulator
         private void createToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             // Only the preview is replaced; the library is untouched, and the next frame
-            // navigation shows the plain frame again.
+            // navigation shows the plain frame again. With no frame shown there is nothing to glow.
+            if (ModelLibraryImage == null || ModelLibraryImage.Image == null)
+            {
+                return;
+            }
             PreviewImage.Image = GenerateShadow.CreateFrameGlow(ModelLibraryImage.Image, Color.Wheat, Color.Wheat, 5, true);
         }
 
@@ -192,7 +196,11 @@ namespace MirLibraryManipulator
 
         private void woOOLStyleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new SplitAlpha().SplitPngFileIntoRGBandAplha(@"E:\Users\Alex\Desktop\img.png");
+            if (OFD.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            new SplitAlpha().SplitPngFileIntoRGBandAplha(OFD.FileName);
         }
 
         private void woOOLMirToolStripMenuItem_Click(object sender, EventArgs e)
@@ -321,7 +329,7 @@ namespace MirLibraryManipulator
                     }
                     break;
                 case "Next":
-                    if (CurrentFrameIndex == MaximumFrameIndex)
+                    if (CurrentFrameIndex >= MaximumFrameIndex)
                     {
                         return;
                     }

@@ -136,6 +136,7 @@ namespace MirLibraryManipulator
                     continue;
                 }
                 _NewLibrary.Save();
+                _OldLibrary.Close();
             }
         }
 

@@ -89,6 +89,8 @@ namespace MirLibraryManipulator
                 {
                     g.DrawImage(stateWindow, new Point(0, 0));
                     g.DrawImage(_library.Images[PreviewListView.SelectedIndices[0]].Image, new Point(_library.Images[PreviewListView.SelectedIndices[0]].X, _library.Images[PreviewListView.SelectedIndices[0]].Y));
+                    // The previous drawing is released; the base bitmap is a separate copy.
+                    Preview.BackgroundImage?.Dispose();
                     Preview.BackgroundImage = newStateWindow;
                 }
             }
@@ -112,6 +114,8 @@ namespace MirLibraryManipulator
             }
             catch
             { }
+            // Set again here too, as no change is raised when the new offsets equal the shown ones.
+            UpdateXY = true;
             UpdatePreview();
         }
 
@@ -149,6 +153,8 @@ namespace MirLibraryManipulator
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (_library == null)
+                return;
             _library.Save();
 
             MessageBox.Show("Saved bro!");

@@ -64,24 +64,17 @@ namespace MirLibraryManipulator.Tests
         }
 
         [Fact]
-        public void WoOOLStyleSplitsTheFileItsHandlerNames()
+        public void WoOOLStyleSplitsTheChosenFile()
         {
-            // Off Windows the named path is one file name with backslashes in it, taken from the
-            // working folder.
-            string folder = Helpers.NewFolder(), before = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = folder;
-            try
+            string path = Path.Combine(Helpers.NewFolder(), "img.png");
+            Helpers.Solid(2, 2, Opaque).Save(path);
+            using (TfmMain form = new TfmMain())
             {
-                Helpers.Solid(2, 2, Opaque).Save(@"E:\Users\Alex\Desktop\img.png");
-                using (TfmMain form = new TfmMain())
-                    Helpers.Click(form, "woOOLStyleToolStripMenuItem_Click");
-                Assert.True(File.Exists(@"E:\Users\Alex\Desktop\img_RGB.png"));
-                Assert.True(File.Exists(@"E:\Users\Alex\Desktop\img_Alpha.png"));
+                Helpers.Field<OpenFileDialog>(form, "OFD").FileName = path;
+                Helpers.Answer(() => Helpers.Click(form, "woOOLStyleToolStripMenuItem_Click"));
             }
-            finally
-            {
-                Environment.CurrentDirectory = before;
-            }
+            Assert.True(File.Exists(Path.ChangeExtension(path, null) + "_RGB.png"));
+            Assert.True(File.Exists(Path.ChangeExtension(path, null) + "_Alpha.png"));
         }
 
         [Fact]

@@ -88,6 +88,22 @@ namespace MirLibraryManipulator.Tests
         }
 
         [Fact]
+        public void WithNoFrameToShowThePreviewStaysEmptyAndGlowDoesNothing()
+        {
+            using (TfmMain form = new TfmMain())
+            {
+                form.Show();
+                Helpers.Click(form, "createToolStripMenuItem1_Click");
+                Helpers.Field<OpenFileDialog>(form, "OFD").FileName = Helpers.WriteLibrary(Path.Combine(Helpers.NewFolder(), "Empty.Lib"));
+                Helpers.Answer(() => Helpers.Click(form, "openToolStripMenuItem_Click"));
+                Helpers.Call(form, "FrameNavigate", Helpers.Field<object>(form, "btnNextFrame"), null);
+                Helpers.Click(form, "createToolStripMenuItem1_Click");
+                Assert.Equal("0 / -1", FrameLabel(form));
+                Assert.Null(Helpers.Field<PictureBox>(form, "PreviewImage").Image);
+            }
+        }
+
+        [Fact]
         public void TheBackgroundButtonsTileBlackenAndWhitenThePreview()
         {
             using (TfmMain form = new TfmMain())
@@ -129,6 +145,8 @@ namespace MirLibraryManipulator.Tests
             using (TfmStateWindowPlacements form = new TfmStateWindowPlacements())
             {
                 form.Show();
+                // Saving before a client is chosen has nothing to write.
+                Helpers.Click(form, "btnSave_Click");
                 Helpers.Field<FolderSelectDialog>(form, "FSD").FileName = client;
                 Helpers.Answer(() => Helpers.Call(form, "llBrowseForClient_LinkClicked", null, null));
                 FixedListView list = Helpers.Field<FixedListView>(form, "PreviewListView");
