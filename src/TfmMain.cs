@@ -27,13 +27,12 @@ namespace MirLibraryManipulator
         private int MaximumFrameIndex;
 
         // Generators
-        private readonly GenerateGlow GenerateShadow = new GenerateGlow();
+        private readonly GenerateGlow GenerateGlow = new GenerateGlow();
         private readonly SplitAlpha SplitAlpha = new SplitAlpha();
 
         public TfmMain()
         {
             InitializeComponent();
-            var dummy = new DockPanels.PFmLibraryViewer();
         }
 
         /// <summary>
@@ -150,10 +149,7 @@ namespace MirLibraryManipulator
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (OFD.ShowDialog() != DialogResult.OK)
-            {
-            }
-            else
+            if (OFD.ShowDialog() == DialogResult.OK)
             {
                 OpenModelLibrary();
             }
@@ -185,7 +181,7 @@ namespace MirLibraryManipulator
             {
                 return;
             }
-            PreviewImage.Image = GenerateShadow.CreateFrameGlow(ModelLibraryImage.Image, Color.Wheat, Color.Wheat, 5, true);
+            PreviewImage.Image = GenerateGlow.CreateFrameGlow(ModelLibraryImage.Image, Color.Wheat, Color.Wheat, 5, true);
         }
 
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -200,7 +196,7 @@ namespace MirLibraryManipulator
             {
                 return;
             }
-            new SplitAlpha().SplitPngFileIntoRGBandAplha(OFD.FileName);
+            SplitAlpha.SplitPngFileIntoRGBandAlpha(OFD.FileName);
         }
 
         private void woOOLMirToolStripMenuItem_Click(object sender, EventArgs e)
@@ -231,7 +227,7 @@ namespace MirLibraryManipulator
             {
                 try
                 {
-                    SplitAlpha.SplitPngFileIntoRGBandAplha(item);
+                    SplitAlpha.SplitPngFileIntoRGBandAlpha(item);
                 }
                 catch (Exception)
                 {
@@ -244,10 +240,10 @@ namespace MirLibraryManipulator
 
         private void imageFormatsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var Form = new TfmConvertImageFormats();
+            var form = new TfmConvertImageFormats();
             // Opened non-modally, unlike the other tools, so the main window stays usable while it
             // is open.
-            Form.Show();
+            form.Show();
         }
 
         private void stateWindowPlacementsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -116,11 +116,11 @@ namespace MirLibraryManipulator
                     {
                         // Without quantizing, the source image objects are added to the new
                         // library as they are.
-                        foreach (MLibraryV2.MImage Image in _OldLibrary.Images)
+                        foreach (MLibraryV2.MImage image in _OldLibrary.Images)
                         {
                             try
                             {
-                                _NewLibrary.Images.Add(Image);
+                                _NewLibrary.Images.Add(image);
                             }
                             catch (Exception)
                             {

@@ -10,7 +10,7 @@ namespace MirLibraryManipulator.Functions
         /// Writes "name_RGB.png" (the colours, made opaque) and "name_Alpha.png" (the alpha as
         /// grey) beside the source. A file that is not an image throws.
         /// </summary>
-        public void SplitPngFileIntoRGBandAplha(string path)
+        public void SplitPngFileIntoRGBandAlpha(string path)
         {
             using (Bitmap source = new Bitmap(path))
             using (Bitmap rgb = new Bitmap(source.Width, source.Height))

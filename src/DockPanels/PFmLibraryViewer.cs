@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace MirLibraryManipulator.DockPanels
-{
-    public class PFmLibraryViewer : Form
-    {
-    }
-}
